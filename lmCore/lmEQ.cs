@@ -16,7 +16,10 @@ namespace lmEQ
         public static readonly int[] Freqs = { 20, 25, 31, 40, 50, 63, 80, 100, 125, 160, 200, 250, 315, 400, 500, 630, 800,
             1000, 1250, 1600, 2000, 2500, 3150, 4000, 5000, 6300, 8000, 10000, 12500, 16000, 20000 };
 
-        public static readonly string[] FreqNames = Freqs.Select(f => f < 1000 ? f + "Hz" : (f / 1000.0) + "kHz").ToArray();
+        /// <summary>
+        /// Display names in Hz, short enough for a 50 px column: 20 ... 800, 1k ... 20k.
+        /// </summary>
+        public static readonly string[] FreqNames = Freqs.Select(f => f < 1000 ? f.ToString() : (f / 1000.0) + "k").ToArray();
 
         public static readonly double[] Qs = { 0.5, 0.7, 1.0, 1.4, 2.0, 2.8, 4.0, 5.6, 8.0 };
 

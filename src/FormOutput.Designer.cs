@@ -88,7 +88,7 @@ namespace renbeRen
       this.chkRCHMute.Name = "chkRCHMute";
       this.chkRCHMute.Size = new System.Drawing.Size(83, 25);
       this.chkRCHMute.TabIndex = 25;
-      this.chkRCHMute.Text = "L CH Mute";
+      this.chkRCHMute.Text = "R CH Mute";
       this.chkRCHMute.UseVisualStyleBackColor = false;
       // 
       // chkLCHMute
