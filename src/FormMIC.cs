@@ -372,7 +372,7 @@ namespace renbeRen
 
             base.InitEQParams();
 
-            ActiveEQParam(micModule._currEQIndex);
+            ActiveEQParam(this.currEQIndex);
 
             UpdateEQControlPanel();
 

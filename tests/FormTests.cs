@@ -69,6 +69,12 @@ namespace Tests
             Assert.False(Get<Panel>(mic, "panelEQ").Enabled);
             Assert.Equal("15 band EQ", Get<Label>(mic, "labelEQBand").Text);
 
+            Call(Get<lmEQParam[]>(mic, "EQParams")[6], "OnEnter", System.EventArgs.Empty);
+            ShowPage("btnMusic");
+            ShowPage("btnMIC");
+            Assert.Equal(6, mic.activeEQIndex);
+            Assert.Equal(6, modules.micB.currEQIndex);
+
             Get<RadioButton>(mic, "radioGroupA").Checked = true;
             Assert.Same(modules.mic, Get<object>(panel, "module"));
             Assert.False(panel.isEQPass);
