@@ -37,14 +37,42 @@ namespace lmCore
     #region 多语言
 
     /// <summary>
-    /// The strings of the current language: the keys with no dot.
+    /// The program's own strings, English or Chinese by lmConfig.isChinese; they need no language file.
     /// </summary>
     public class lmResource
     {
         static lmResource instance;
 
-        public Dictionary<string, string> _strDict = lmMultiLanguage.ReadLanguageFile()
-            .Where(p => !p.Key.Contains('.')).ToDictionary(p => p.Key, p => p.Value);
+        static Dictionary<string, string> en = new Dictionary<string, string>
+        {
+            { "LoadLanguageFailed", "The language file could not be loaded." },
+            { "LoadLanguage", "Load Language" },
+            { "ConnectStatus", "Connecting" },
+            { "LoadDeviceMode", "Reading the device mode" },
+            { "DownloadData", "Downloading data" },
+            { "Connected", "Connected to" },
+            { "DeviceMode", "Device mode:" },
+            { "DownloadDone", "All data downloaded." },
+            { "ConnectFailed", "Failed:" },
+        };
+
+        static Dictionary<string, string> zh = new Dictionary<string, string>
+        {
+            { "LoadLanguageFailed", "语言文件加载失败。" },
+            { "LoadLanguage", "加载语言" },
+            { "ConnectStatus", "正在连接" },
+            { "LoadDeviceMode", "正在读取设备模式" },
+            { "DownloadData", "正在下载数据" },
+            { "Connected", "已连接" },
+            { "DeviceMode", "设备模式：" },
+            { "DownloadDone", "数据下载完成。" },
+            { "ConnectFailed", "失败：" },
+        };
+
+        public Dictionary<string, string> _strDict
+        {
+            get { return lmConfig.GetInstance().isChinese ? zh : en; }
+        }
 
         public static lmResource GetInstance()
         {
@@ -64,27 +92,8 @@ namespace lmCore
         }
 
         /// <summary>
-        /// The key=value lines of Language/&lt;lang&gt;.txt; empty when the file is missing.
-        /// </summary>
-        internal static Dictionary<string, string> ReadLanguageFile()
-        {
-            Dictionary<string, string> dict = new Dictionary<string, string>();
-            if (File.Exists(FilePath))
-            {
-                foreach (string line in File.ReadAllLines(FilePath))
-                {
-                    int i = line.IndexOf('=');
-                    if (i > 0)
-                    {
-                        dict[line.Substring(0, i)] = line.Substring(i + 1);
-                    }
-                }
-            }
-            return dict;
-        }
-
-        /// <summary>
-        /// Sets the Text of each control inside the form that has a line form.control=text.
+        /// Sets the Text of each control inside the form that has a line form.control=text
+        /// in Language/&lt;lang&gt;.txt.
         /// </summary>
         public static bool LoadLanguage(Control form, out string err)
         {
@@ -94,7 +103,15 @@ namespace lmCore
                 err = FilePath;
                 return false;
             }
-            Dictionary<string, string> dict = ReadLanguageFile();
+            Dictionary<string, string> dict = new Dictionary<string, string>();
+            foreach (string line in File.ReadAllLines(FilePath))
+            {
+                int i = line.IndexOf('=');
+                if (i > 0)
+                {
+                    dict[line.Substring(0, i)] = line.Substring(i + 1);
+                }
+            }
             if (!dict.Keys.Any(k => k.StartsWith(form.Name + ".")))
             {
                 err = form.Name;
@@ -127,7 +144,7 @@ namespace lmCore
     /// </summary>
     public class micfsDT
     {
-        public List<string> Items = new List<string> { "Off", "2Hz", "4Hz", "6Hz", "8Hz" };
+        public List<string> Items = new List<string> { lmConfig.GetInstance().isChinese ? "关" : "Off", "2Hz", "4Hz", "6Hz", "8Hz" };
     }
 
     /// <summary>
@@ -135,7 +152,7 @@ namespace lmCore
     /// </summary>
     public class noiseGateDT
     {
-        public List<string> Items = new List<string> { "Off", "-80dB", "-70dB", "-60dB", "-50dB", "-40dB" };
+        public List<string> Items = new List<string> { lmConfig.GetInstance().isChinese ? "关" : "Off", "-80dB", "-70dB", "-60dB", "-50dB", "-40dB" };
     }
 
     /// <summary>

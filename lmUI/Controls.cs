@@ -148,6 +148,21 @@ namespace renbeRen.lmUI.Controls
             set { Checked = value; }
         }
 
+        /// <summary>
+        /// Mono paints no CheckedBackColor for a flat button with a background image, so a checked one is shaded here.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            base.OnPaint(pevent);
+            if (Checked)
+            {
+                using (Brush brush = new SolidBrush(Color.FromArgb(128, FlatAppearance.CheckedBackColor)))
+                {
+                    pevent.Graphics.FillRectangle(brush, ClientRectangle);
+                }
+            }
+        }
+
         public void RegisterCheckedChangedHandler(EventHandler handler)
         {
             CheckedChanged += handler;

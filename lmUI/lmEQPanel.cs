@@ -35,12 +35,12 @@ namespace renbeRen.lmUI
         #region 选项条
 
         Panel strip = new Panel { Dock = DockStyle.Right, Width = 130 };
-        public RadioButton rdoManual = new RadioButton { Text = "Manual", Bounds = new Rectangle(10, 10, 110, 22) };
-        public RadioButton rdoAuto = new RadioButton { Text = "Auto", Bounds = new Rectangle(10, 34, 110, 22) };
-        public RadioButton rdoSing = new RadioButton { Text = "Sing", Bounds = new Rectangle(10, 0, 110, 22) };
-        public RadioButton rdoDisco = new RadioButton { Text = "Disco", Bounds = new Rectangle(10, 24, 110, 22) };
-        public CheckBox chkPass = new CheckBox { Text = "EQ Pass", Bounds = new Rectangle(10, 130, 110, 22) };
-        public Button btnReset = new Button { Text = "EQ Reset", Bounds = new Rectangle(10, 160, 100, 26) };
+        public RadioButton rdoManual = new RadioButton { Name = "rdoManual", Text = "Manual", Bounds = new Rectangle(10, 10, 110, 22) };
+        public RadioButton rdoAuto = new RadioButton { Name = "rdoAuto", Text = "Auto", Bounds = new Rectangle(10, 34, 110, 22) };
+        public RadioButton rdoSing = new RadioButton { Name = "rdoSing", Text = "Sing", Bounds = new Rectangle(10, 0, 110, 22) };
+        public RadioButton rdoDisco = new RadioButton { Name = "rdoDisco", Text = "Disco", Bounds = new Rectangle(10, 24, 110, 22) };
+        public CheckBox chkPass = new CheckBox { Name = "chkPass", Text = "EQ Pass", Bounds = new Rectangle(10, 130, 110, 22) };
+        public Button btnReset = new Button { Name = "btnReset", Text = "EQ Reset", Bounds = new Rectangle(10, 160, 100, 26) };
 
         #endregion
 

@@ -28,6 +28,7 @@ namespace renbeRen
 
         public FormMain()
         {
+            Name = "FormMain";
             Text = "DSP Control";
             ClientSize = new Size(1270, 566);
             BackColor = SkinManager.CurrentSkin.ThemeColor;
@@ -60,6 +61,8 @@ namespace renbeRen
 
             Load += delegate
             {
+                string err;
+                lmMultiLanguage.LoadLanguage(this, out err);
                 ShowPage(formMIC);
                 Connect();
             };

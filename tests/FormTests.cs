@@ -235,14 +235,15 @@ namespace Tests
         [Fact]
         public void LanguageFilesLoadAndTheBandLabelFollows()
         {
-            ShowMain();
-            FormMIC mic = Get<FormMIC>(main, "formMIC");
             lmConfig config = lmConfig.GetInstance();
             string err;
             try
             {
                 config.Language = "zh";
-                mic.LoadLanguage();
+                ShowMain();
+                FormMIC mic = Get<FormMIC>(main, "formMIC");
+                Assert.Equal("麦克风", Get<FlowLayoutPanel>(main, "panelButtons").Controls["btnMIC"].Text);
+                Assert.Equal("手动", panel.rdoManual.Text);
                 Assert.Equal("麦克风高通", Get<Label>(mic, "labelHPF").Text);
                 Assert.Equal("15段EQ", Get<Label>(mic, "labelEQBand").Text);
                 config.Language = "en";
@@ -255,6 +256,7 @@ namespace Tests
                 config.Language = "xx";
                 Assert.False(lmMultiLanguage.LoadLanguage(mic, out err));
                 Assert.EndsWith("xx.txt", err);
+                Assert.Equal("The language file could not be loaded.", lmResource.GetInstance()._strDict["LoadLanguageFailed"]);
             }
             finally
             {
