@@ -347,10 +347,11 @@ namespace renbeRen
                 EQParams[i].Name = "EQ" + (i + 1).ToString();
                 EQParams[i].TabIndex = 1;
             }
-            // Controls from the previous group are removed before the new set is added.
-            if (panelEQ.Controls.Count > 0)
+            // Controls from the previous group are disposed, which removes them, before the new
+            // set is added.
+            while (panelEQ.Controls.Count > 0)
             {
-                panelEQ.Controls.Clear();
+                panelEQ.Controls[0].Dispose();
             }
             panelEQ.Controls.AddRange(EQParams);
 

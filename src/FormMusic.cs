@@ -211,7 +211,7 @@ namespace renbeRen
         {
             musicModule.isPass = isPass;
             EQPanel.isEQPass = isPass;
-            panelEQs.Enabled = !isPass;
+            panelEQs.Enabled = !musicModule.isAuto && !isPass;
         }
 
         public void UpdateWorkStatus()

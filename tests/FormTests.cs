@@ -160,6 +160,9 @@ namespace Tests
             Assert.True(modules.music.isAuto);
             Assert.True(panel.isAuto);
             Assert.False(Get<Panel>(music, "panelEQs").Enabled);
+            panel.chkPass.Checked = true;
+            panel.chkPass.Checked = false;
+            Assert.False(Get<Panel>(music, "panelEQs").Enabled);
             panel.rdoManual.Checked = true;
             Assert.True(Get<Panel>(music, "panelEQs").Enabled);
 
