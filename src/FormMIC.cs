@@ -136,8 +136,8 @@ namespace renbeRen
 
             UpdateEQControlPanel();
 
-            // Group A is the enum value 0; every other value is treated as group B.
-            if ((int)currMicGroup == 0)
+            // Every group other than group A is treated as group B.
+            if (currMicGroup == MICGroup.GroupA)
             {
                 EQPanel.BindingMICModule(micModule);
             }
@@ -168,7 +168,7 @@ namespace renbeRen
         {
             get
             {
-                if ((int)currMicGroup == 0)
+                if (currMicGroup == MICGroup.GroupA)
                 {
                     return micModule._currEQIndex;
                 }
@@ -186,7 +186,7 @@ namespace renbeRen
         {
             get
             {
-                if ((int)currMicGroup == 0)
+                if (currMicGroup == MICGroup.GroupA)
                 {
                     return micModule.isPass;
                 }
@@ -197,7 +197,7 @@ namespace renbeRen
             }
             set
             {
-                if ((int)currMicGroup == 0)
+                if (currMicGroup == MICGroup.GroupA)
                 {
                     micModule.isPass = value;
                 }
@@ -282,11 +282,11 @@ namespace renbeRen
         {
             if (object.Equals(sender, udbFBE))
             {
-                micModule.fbe = (int)udbFBE.SelectedIndex;
+                micModule.fbe = udbFBE.SelectedIndex;
             }
             else if (object.Equals(sender, udbMute))
             {
-                micModule.mute = (int)udbMute.SelectedIndex;
+                micModule.mute = udbMute.SelectedIndex;
             }
             else if (object.Equals(sender, lmSliderFreq))
             {
@@ -294,7 +294,7 @@ namespace renbeRen
                 // point that was changed.
                 lmSliderFreq.Focused = true;
                 activeFilterIndex = 0;
-                if ((int)currMicGroup == 0)
+                if (currMicGroup == MICGroup.GroupA)
                 {
                     micModule.hpf = lmSliderFreq.currIndex;
                 }
@@ -317,7 +317,7 @@ namespace renbeRen
         /// </summary>
         protected override void InitEQs()
         {
-            if ((int)currMicGroup == 0)
+            if (currMicGroup == MICGroup.GroupA)
             {
                 base.EQNum = micModule.EQCount;
                 base.EQs = micModule.EQs;
@@ -342,8 +342,7 @@ namespace renbeRen
                 EQParams[i] = new lmUI.lmEQParam();
                 // Controls sit side by side with a 6 pixel gap; with a width of 50, control i
                 // starts at x = 56 * i.
-                Point p = new Point((EQParams[i].Width + 6) * i, 0);
-                EQParams[i].Location = p;
+                EQParams[i].Location = new Point((EQParams[i].Width + 6) * i, 0);
                 EQParams[i].Name = "EQ" + (i + 1).ToString();
                 EQParams[i].TabIndex = 1;
             }
@@ -380,7 +379,7 @@ namespace renbeRen
             // The shared graph is re-bound only while this page is active.
             if (base.isActive)
             {
-                if ((int)currMicGroup == 0)
+                if (currMicGroup == MICGroup.GroupA)
                 {
                     EQPanel.BindingMICModule(micModule);
                 }
@@ -400,7 +399,7 @@ namespace renbeRen
         /// <param name="eq"></param>
         protected override void UpdateEQ(lmEQ.lmEQ eq)
         {
-            if ((int)currMicGroup == 0)
+            if (currMicGroup == MICGroup.GroupA)
             {
                 // Changes go to the module index of the group being shown.
                 commSvc.UpdateModuleEQ(micModule.ModuleIndex, eq);
@@ -416,7 +415,7 @@ namespace renbeRen
         /// </summary>
         public override void EQReset()
         {
-            if ((int)currMicGroup == 0)
+            if (currMicGroup == MICGroup.GroupA)
             {
                 micModule.Reset();
             }
@@ -438,7 +437,7 @@ namespace renbeRen
         /// <param name="isPass"></param>
         public override void EQPass(bool isPass)
         {
-            if ((int)currMicGroup == 0)
+            if (currMicGroup == MICGroup.GroupA)
             {
                 micModule.isPass = isPass;
             }
@@ -457,7 +456,7 @@ namespace renbeRen
         /// </summary>
         public void UpdateEQControlPanel()
         {
-            if ((int)currMicGroup == 0)
+            if (currMicGroup == MICGroup.GroupA)
             {
                 this.panelEQ.Enabled = !micModule.isPass;
             }
@@ -484,7 +483,7 @@ namespace renbeRen
             // currIndex does not fire MICValueChanged and write the same values back.
             RemoveMICChangedHandler();
 
-            if ((int)currMicGroup == 0)
+            if (currMicGroup == MICGroup.GroupA)
             {
                 lmSliderFreq.currIndex = micModule.hpf;
             }
@@ -514,13 +513,13 @@ namespace renbeRen
 
             // The slider and the current group's hpf both take the filter point's frequency index.
             lmSliderFreq.currIndex = filterArgs._fPoint.EQ.freqIndex;
-            if ((int)currMicGroup == 0)
+            if (currMicGroup == MICGroup.GroupA)
             {
-                micModule.hpf = (int)filterArgs._fPoint.EQ.freqIndex;
+                micModule.hpf = filterArgs._fPoint.EQ.freqIndex;
             }
             else
             {
-                micBModule.hpf = (int)filterArgs._fPoint.EQ.freqIndex;
+                micBModule.hpf = filterArgs._fPoint.EQ.freqIndex;
             }
         }
         #endregion
@@ -548,7 +547,7 @@ namespace renbeRen
         //显示EQ的段数
         public void UpdateEQBandLabel()
         {
-            if ((int)currMicGroup == 0)
+            if (currMicGroup == MICGroup.GroupA)
             {
                 // The label shows the current group's band count, for example 15 as "15段EQ" or "15
                 // band EQ".
@@ -584,7 +583,7 @@ namespace renbeRen
         {
             get
             {
-                if ((int)currMicGroup == 0)
+                if (currMicGroup == MICGroup.GroupA)
                 {
                     return micModule.isPass;
                 }
