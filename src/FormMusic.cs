@@ -40,7 +40,7 @@ namespace renbeRen
         {
             InitEQs();
             base.InitEQParams();
-            this.ActiveEQParam((int)musicModule.currEQIndex);
+            this.ActiveEQParam(musicModule.currEQIndex);
 
             // The EQ panel is shared, so it is rebound to this module only while this form is
             // active.
@@ -55,10 +55,9 @@ namespace renbeRen
 
         public void CheckPermissions()
         {
-            lmSystemModule system = lmModules.GetInstance().system;
             // Ordinary users see the gain but cannot change it; any other user role enables the
             // panel.
-            panelMusicInputGain.Enabled = !(system.user == lmCore.lmUser.User);
+            panelMusicInputGain.Enabled = !(systemModule.user == lmCore.lmUser.User);
         }
 
         #region 音乐输入
@@ -154,11 +153,9 @@ namespace renbeRen
 
                 // Columns start just right of lmEQParamLabel and step by one EQ control width plus
                 // a 6 px gap, so column i sits at label right edge + i * (width + 6).
-                Point p = new Point(
+                EQParams[i].Location = new Point(
                     lmEQParamLabel.Location.X + lmEQParamLabel.Width + i * (EQParams[i].Width + 6),
                     lmEQParamLabel.Location.Y);
-
-                EQParams[i].Location = p;
                 EQParams[i].Name = "EQ" + (i + 1).ToString();
                 EQParams[i].TabIndex = 1;
             }
