@@ -37,7 +37,7 @@ namespace renbeRen
       lmOutput21.BindingOutputBase(output);
     }
 
-    private void FormMainOutput_Load(object sender, EventArgs e)
+    private void FormOutput_Load(object sender, EventArgs e)
     {
       // A Form can only sit inside another control once TopLevel is false; without that, adding it
       // to panel1 throws. Removing the border makes it look like part of this window.
